@@ -34,7 +34,7 @@ namespace Sc.Integration.Ref.App.Controllers
       }
 
       // Fetch the item
-      Database masterDB = Factory.GetDatabase("core");
+      Database masterDB = Factory.GetDatabase("master");
       Item sampleItem;
 
       sampleItem = masterDB?.GetItem(rootId);
