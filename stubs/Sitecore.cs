@@ -1,17 +1,17 @@
-// Stand-in for the Sitecore host, which cannot be had here: only the members src/ calls, and a Main that starts the controller.
+// Stand-in for the Sitecore host: its Main signs in $USER and sends GETs.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Http;
+using System.Security.Principal;
 using System.Web.Http;
 using Newtonsoft.Json;
-using Sitecore.Data;
 
 namespace Sitecore.Configuration
 {
   public static class Factory
   {
-    public static Database GetDatabase(string name) => JsonConvert.DeserializeObject<Database>(File.ReadAllText(name + ".json"));
+    public static Data.Database GetDatabase(string name) => JsonConvert.DeserializeObject<Data.Database>(File.ReadAllText(name + ".json"));
   }
 }
 
@@ -71,6 +71,7 @@ namespace Sitecore
   {
     public static void Main(string[] args)
     {
+      System.Threading.Thread.CurrentPrincipal = new GenericPrincipal(new GenericIdentity(Environment.UserName), null);
       var config = new HttpConfiguration();
       config.Routes.MapHttpRoute("default", "{namespace}/{controller}/{id}", new { id = "" });
       var client = new HttpClient(new HttpServer(config));

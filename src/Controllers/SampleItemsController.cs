@@ -14,7 +14,7 @@ using Sitecore.Services.Infrastructure.Web.Http;
 namespace Sc.Integration.Ref.App.Controllers
 {
   [ServicesController("scirefapp/sampleitems")]
-  [System.Web.Mvc.Authorize]
+  [System.Web.Http.Authorize]
   public class SampleItemsController : ServicesApiController
   {
     private static readonly ID SampleItemTemplateId = new ID("{EE2EBE61-0948-49EB-B501-F1C6D346F3E7}");
