@@ -35,9 +35,7 @@ namespace Sc.Integration.Ref.App.Controllers
 
       // Fetch the item
       Database masterDB = Factory.GetDatabase("master");
-      Item sampleItem;
-
-      sampleItem = masterDB?.GetItem(rootId);
+      Item sampleItem = masterDB?.GetItem(rootId);
 
       if (sampleItem == null)
       {
